@@ -1,0 +1,18 @@
+using System;
+
+namespace Entities
+{
+    /// <summary>
+    /// Time the server recorded the stored file; MinValue until it is set.
+    /// </summary>
+    [System.Diagnostics.DebuggerDisplay("uploadedTime={uploadedTime}")]
+    public class AgentStoreFileResponse
+    {
+        public AgentStoreFileResponse()
+        {
+            UploadedTime = new DateTime();
+        }
+
+        public DateTime UploadedTime { get; set; }
+    }
+}

@@ -51,12 +51,13 @@ namespace AFIsEncrypted
 
         /// <summary>
         /// Paths that already start with two backslashes are returned as given, which covers both
-        /// network paths and paths that already carry the long-path prefix. Any other path gets
-        /// "\\?\" in front, so "c:\Docs\" becomes "\\?\c:\Docs\".
+        /// network paths and paths that already carry the long-path prefix, and so are relative
+        /// paths, which Windows takes no prefix for. Any other path gets "\\?\" in front, so
+        /// "c:\Docs\" becomes "\\?\c:\Docs\".
         /// </summary>
         public static string LongPath(string path)
         {
-            if (path.StartsWith(netPrefix))
+            if (path.StartsWith(netPrefix) || !Path.IsPathFullyQualified(path))
                 return path;
 
             if (!path.StartsWith(longPrefix))

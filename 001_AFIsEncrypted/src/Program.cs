@@ -91,7 +91,7 @@ namespace AFIsEncrypted
         static string ContentHashToString(byte[] hash)
         {
             // BitConverter yields "0A-1B" and removing the dashes gives "0A1B", which is uppercase
-            // hex. So the comparison in PrintFile only matches a /hash value written in uppercase.
+            // hex. PrintFile compares it ignoring case, so a /hash value in lowercase matches too.
             return BitConverter.ToString(hash).Replace("-", "");
         }
 
@@ -110,7 +110,7 @@ namespace AFIsEncrypted
         {
             // A missing footer never counts as a match. With no /hash given, settings.Hash is
             // null, which the built string never equals.
-            hashFound = footer != null && ContentHashToString(footer.ContentHash) == settings.Hash;
+            hashFound = footer != null && string.Equals(ContentHashToString(footer.ContentHash), settings.Hash, StringComparison.OrdinalIgnoreCase);
             // Writes seven fields in the header's order. For a file without a footer, only the
             // file name and status columns are filled. Filter ids are joined with semicolons.
             Console.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6}", 

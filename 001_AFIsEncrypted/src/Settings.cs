@@ -47,8 +47,8 @@ namespace AFIsEncrypted
             }
             // Dots become literal, "*" matches any run of characters and "?" matches one, anchored
             // at both ends. For example, "c:\Docs\*.docx" gives FolderName "c:\Docs\" and Mask
-            // "^.*[.]docx$". Matching is case-sensitive, since no regex options are passed.
-            Mask = new Regex("^" + maskString.Replace(".", "[.]").Replace("*", ".*").Replace("?", ".") + "$");
+            // "^.*[.]docx$". Matching ignores case, as Windows file names do.
+            Mask = new Regex("^" + maskString.Replace(".", "[.]").Replace("*", ".*").Replace("?", ".") + "$", RegexOptions.IgnoreCase);
         }
 
 

@@ -125,8 +125,9 @@ namespace AFIsEncrypted
         }
         private static void PrintError(string fileName, string error)
         {
-            // Leaves the five middle columns empty so the message lands in the Error column.
-            Console.WriteLine(string.Format("{0},,,,,,{1}", EscapeComma(fileName), error));
+            // Leaves the five middle columns empty so the message lands in the Error column; the
+            // message is quoted like the file name, so a comma in it stays in that column.
+            Console.WriteLine(string.Format("{0},,,,,,{1}", EscapeComma(fileName), EscapeComma(error)));
         }
 
 

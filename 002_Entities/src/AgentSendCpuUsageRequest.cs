@@ -24,7 +24,7 @@ namespace Entities
     /// CPU usage summary for a device over one sending period, with the processes that were
     /// involved.
     /// </summary>
-    [System.Diagnostics.DebuggerDisplay("TenantId={TenantId}, DeviceId={DeviceId}, AvgUsage={AvgUsage}")]
+    [System.Diagnostics.DebuggerDisplay("DeviceId={DeviceId}, AvgUsage={AvgUsage}")]
     public class AgentSendCpuUsageRequest
     {
         public AgentSendCpuUsageRequest()

@@ -5,7 +5,7 @@ namespace Entities
     /// <summary>
     /// Time the server recorded the stored file; MinValue until it is set.
     /// </summary>
-    [System.Diagnostics.DebuggerDisplay("uploadedTime={uploadedTime}")]
+    [System.Diagnostics.DebuggerDisplay("UploadedTime={UploadedTime}")]
     public class AgentStoreFileResponse
     {
         public AgentStoreFileResponse()

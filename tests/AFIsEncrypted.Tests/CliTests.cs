@@ -20,7 +20,7 @@ namespace AFIsEncrypted.Tests
         static string RepoRoot()
         {
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "001_AFIsEncrypted")))
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "AFIsEncrypted", "AFIsEncrypted.csproj")))
                 dir = dir.Parent;
             Assert.NotNull(dir);
             return dir.FullName;
